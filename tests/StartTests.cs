@@ -1,4 +1,5 @@
 using System.IO;
+using DevExpress.XtraBars;
 using Xunit;
 
 namespace SolbeLio.Tests
@@ -8,13 +9,12 @@ namespace SolbeLio.Tests
         [Fact]
         public void MainFormLoadsWithTheSavedTargetFolder()
         {
-            string target = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(target);
-            Setup.SaveFile(new Setup() { TargetFolder = target });
-            using (FormNateonBizMemoKeeper form = new FormNateonBizMemoKeeper())
+            using (var target = new TargetFolder())
+            using (var form = new FormNateonBizMemoKeeper())
             {
                 form.Show();
-                Assert.True(Directory.Exists(Path.Combine(target, "Backup")));
+                Assert.True(Directory.Exists(Path.Combine(target.Path, "Backup")));
+                Assert.Equal("작업폴더 : " + target.Path, Private.Get<BarStaticItem>(form, "barStaticItemTargetFilder").Caption);
                 form.Close();
             }
         }

@@ -203,13 +203,14 @@ namespace DevExpress.XtraBars
             {
                 foreach (LinkPersistInfo link in bar.LinksPersistInfo)
                 {
-                    if (link.BeginGroup)
+                    if (link.BeginGroup && bar.ToolStrip.Items.Count > 0)
                     {
                         bar.ToolStrip.Items.Add(new ToolStripSeparator() { Alignment = link.Item.ToolStripItem.Alignment });
                     }
                     bar.ToolStrip.Items.Add(link.Item.ToolStripItem);
                 }
                 BarDockControl dockControl = this.dockControls.First(control => control.Dock == (DockStyle)bar.DockStyle);
+                bar.ToolStrip.Font = dockControl.Font;
                 dockControl.Controls.Add(bar.ToolStrip);
                 dockControl.Visible = bar.Visible;
             }
