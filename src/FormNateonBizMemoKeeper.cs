@@ -762,7 +762,12 @@ namespace SolbeLio
             }
             using (FormSetPassword formSetPassword = new FormSetPassword() { StartPosition = FormStartPosition.CenterParent })
             {
-                formSetPassword.ShowDialog(this);
+                // The dialog saves its own copy of the settings; reloading keeps a later SaveFile here
+                // (Target Folder) from writing the old password back.
+                if (formSetPassword.ShowDialog(this) == DialogResult.OK)
+                {
+                    setup = Setup.LoadFile();
+                }
             }
         }
 

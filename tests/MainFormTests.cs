@@ -76,7 +76,7 @@ namespace SolbeLio.Tests
         }
 
         [Fact]
-        public void KeySavesThePasswordMinutesAndFakePassword()
+        public void KeySavesThePasswordMinutesAndFakePasswordAndTargetFolderKeepsThem()
         {
             using (var target = new TargetFolder())
             using (FormNateonBizMemoKeeper form = Open(target))
@@ -99,8 +99,9 @@ namespace SolbeLio.Tests
                     Private.Get<TextEdit>(dialog, "textEditFackPassword").EditValue = "decoy";
                     Private.Call(dialog, "buttonEditButtons_Properties_ButtonClick", buttons, ok);
                 });
+                Ui.Answering(() => Private.Call(form, "barButtonItemTargetFolder_ItemClick", null, null), dialog => dialog.DialogResult = DialogResult.OK);
                 Setup setup = Setup.LoadFile();
-                Assert.Equal(new[] { "new", "decoy", "999" }, new[] { setup.Password, setup.FackPassword, setup.LockingMinute.ToString() });
+                Assert.Equal(new[] { "new", "decoy", "999", target.Path }, new[] { setup.Password, setup.FackPassword, setup.LockingMinute.ToString(), setup.TargetFolder });
                 form.Close();
             }
         }
