@@ -240,12 +240,19 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
         public override object EditValue
         {
-            get { return ((NumericUpDown)this.Editor).Value; }
-            set
+            get
             {
                 NumericUpDown upDown = (NumericUpDown)this.Editor;
-                upDown.Value = Math.Max(upDown.Minimum, Math.Min(upDown.Maximum, Convert.ToDecimal(value)));
+                decimal typed;
+                return decimal.TryParse(upDown.Text, out typed) ? this.Clamp(typed) : upDown.Value;
             }
+            set { ((NumericUpDown)this.Editor).Value = this.Clamp(Convert.ToDecimal(value)); }
+        }
+        /// <summary>The value within the editor's range; the typed text counts before the box commits it.</summary>
+        private decimal Clamp(decimal value)
+        {
+            NumericUpDown upDown = (NumericUpDown)this.Editor;
+            return Math.Max(upDown.Minimum, Math.Min(upDown.Maximum, value));
         }
         protected override RepositoryItemTextEdit CreateProperties()
         {
