@@ -20,6 +20,7 @@ namespace SolbeLio.Tests
         private static FormLogin Login(string password, bool isAllowFackPassword)
         {
             Setup.SaveFile(new Setup() { Password = "right", FackPassword = "fake" });
+            // The opposite of what a successful login should leave behind.
             Setup.IsFackLogin = password == "right";
             var formLogin = new FormLogin() { IsAllowFackPassword = isAllowFackPassword };
             Enter(formLogin, password);

@@ -27,14 +27,13 @@ namespace SolbeLio.Tests
         public string Path { get; private set; }
         public Setup Setup { get; private set; }
 
-        public string WriteMemo(string writer, string takers, string refers, DateTime sent, string content, string name = null)
+        public void WriteMemo(string writer, string takers, string refers, DateTime sent, string content)
         {
-            string file = System.IO.Path.Combine(this.Path, (name ?? System.IO.Path.GetRandomFileName()) + ".html");
+            string file = System.IO.Path.Combine(this.Path, System.IO.Path.GetRandomFileName() + ".html");
             File.WriteAllText(file, string.Format(
                 "<html><body><table><tr><td>보낸사람</td><td>{0}</td></tr><tr><td>받는사람</td><td>{1}</td></tr>" +
                 "<tr><td>참조</td><td>{2}</td></tr><tr><td>보낸시간</td><td>{3:yyyy-MM-dd HH:mm:ss}</td></tr>" +
                 "<tr><td>내용</td><td>{4}</td></tr></table></body></html>", writer, takers, refers, sent, content));
-            return file;
         }
 
         public void Dispose()
