@@ -109,15 +109,15 @@ namespace DevExpress.XtraEditors
         {
             return new RepositoryItemButtonEdit();
         }
+        /// <summary>Whether the text box shows; Editor.Visible reads false until the form is shown.</summary>
+        private bool ShowsText
+        {
+            get { return this.Properties.TextEditStyle == TextEditStyles.Standard; }
+        }
         protected internal override void OnPropertiesChanged()
         {
             base.OnPropertiesChanged();
-            this.Editor.Visible = this.Properties.TextEditStyle == TextEditStyles.Standard;
-            foreach (Button button in this.buttons)
-            {
-                this.Controls.Remove(button);
-            }
-            this.buttons.Clear();
+            this.Editor.Visible = this.ShowsText;
             for (int i = 0; i < this.Properties.Buttons.Count; i++)
             {
                 EditorButton editorButton = this.Properties.Buttons[i];
@@ -136,7 +136,7 @@ namespace DevExpress.XtraEditors
             {
                 return;
             }
-            int width = this.Editor.Visible ? this.ClientSize.Height : this.ClientSize.Width / this.buttons.Count;
+            int width = this.ShowsText ? this.ClientSize.Height : this.ClientSize.Width / this.buttons.Count;
             for (int i = 0; i < this.buttons.Count; i++)
             {
                 this.buttons[i].Bounds = new Rectangle(this.ClientSize.Width - (this.buttons.Count - i) * width, 0, width, this.ClientSize.Height);
