@@ -29,16 +29,24 @@ namespace SolbeLio.Tests
             using (var target = new TargetFolder())
             using (FormNateonBizMemoKeeper form = Open(target))
             {
-                bool hidden = false;
+                bool hidden = false, released = false, openedOnRelease = false;
                 Form[] asked = Ui.Answering(
-                    () => Private.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.L)),
+                    () =>
+                    {
+                        Private.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.L));
+                        Private.Call(form, "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.L));
+                        released = true;
+                        Private.Call(form, "OnKeyUp", new KeyEventArgs(Keys.ControlKey));
+                    },
                     dialog =>
                     {
+                        openedOnRelease = released;
                         hidden = !form.Visible;
                         LoginTests.Enter((FormLogin)dialog, "wrong");
                         LoginTests.Enter((FormLogin)dialog, "right");
                     });
                 Assert.Single(asked);
+                Assert.True(openedOnRelease);
                 Assert.True(hidden);
                 Assert.True(form.Visible);
                 form.Close();

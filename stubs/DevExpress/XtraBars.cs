@@ -179,6 +179,7 @@ namespace DevExpress.XtraBars
         private readonly List<Bar> bars = new List<Bar>();
         private readonly List<BarDockControl> dockControls = new List<BarDockControl>();
         private readonly List<BarItem> items = new List<BarItem>();
+        private BarButtonItem pressedItem;
         public BarManager(IContainer container)
         {
             container.Add(this);
@@ -215,7 +216,12 @@ namespace DevExpress.XtraBars
                 dockControl.Visible = bar.Visible;
             }
             this.Form.KeyDown += this.Form_KeyDown;
+            this.Form.KeyUp += this.Form_KeyUp;
         }
+        /// <summary>
+        /// A shortcut's item is only remembered here and clicked on the key's release: a dialog it opens
+        /// while the keys are still down would miss their release and take later keys as held with Ctrl.
+        /// </summary>
         private void Form_KeyDown(object sender, KeyEventArgs e)
         {
             foreach (BarButtonItem item in this.items.OfType<BarButtonItem>())
@@ -223,9 +229,18 @@ namespace DevExpress.XtraBars
                 if (item.ItemShortcut != null && item.ItemShortcut.Key == e.KeyData && item.Visibility == BarItemVisibility.Always)
                 {
                     e.Handled = true;
-                    item.PerformClick();
+                    this.pressedItem = item;
                     return;
                 }
+            }
+        }
+        private void Form_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (this.pressedItem != null && e.Modifiers == Keys.None)
+            {
+                BarButtonItem item = this.pressedItem;
+                this.pressedItem = null;
+                item.PerformClick();
             }
         }
     }
