@@ -351,7 +351,7 @@ namespace DevExpress.XtraEditors
                 e.Graphics.DrawImage(images.Images[(int)imageIndex], x, e.Bounds.Y, e.Bounds.Height, e.Bounds.Height);
                 x += e.Bounds.Height + 2;
             }
-            TextRenderer.DrawText(e.Graphics, Convert.ToString(Member(item, this.DisplayMember)), e.Font, new Point(x, e.Bounds.Y + 2), e.ForeColor);
+            TextRenderer.DrawText(e.Graphics, Convert.ToString(Member(item, this.DisplayMember)), e.Font, new Point(x, e.Bounds.Y + 2), e.ForeColor, TextFormatFlags.NoPrefix);
             e.DrawFocusRectangle();
         }
         private static object Member(object item, string name)
