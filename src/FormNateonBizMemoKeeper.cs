@@ -163,11 +163,13 @@ namespace SolbeLio
         }
         /// <summary>
         /// Restarting the same 2-second timer debounces several files created close together. The
-        /// -= before += keeps the handler attached exactly once.
+        /// -= before += keeps the handler attached exactly once, and the form as its synchronizing
+        /// object raises it on the form's thread.
         /// </summary>
         private void Watcher_Created(object sender, FileSystemEventArgs e)
         {
             saveTimer.Interval = 2000;
+            saveTimer.SynchronizingObject = this;
             saveTimer.Elapsed -= new ElapsedEventHandler(saveTimer_Elapsed);
             saveTimer.Elapsed += new ElapsedEventHandler(saveTimer_Elapsed);
             saveTimer.Start();
@@ -175,8 +177,8 @@ namespace SolbeLio
 
         /// <summary>
         /// The timer restarts on every Created event and is stopped here. A burst of saved files is
-        /// therefore handled in one pass about two seconds after the last one. This runs on a timer
-        /// thread, which is why the list refresh goes through DataRefresh.
+        /// therefore handled in one pass about two seconds after the last one. This runs on the
+        /// form's thread, so the list, its selection and the preview change only there.
         /// </summary>
         private void saveTimer_Elapsed(object sender, ElapsedEventArgs e)
         {

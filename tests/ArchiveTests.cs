@@ -114,6 +114,10 @@ namespace SolbeLio.Tests
         [Fact]
         public void MemosSavedWhileRunningAreArchivedOnceAndShownFirst()
         {
+            int uiThread = Environment.CurrentManagedThreadId;
+            bool selectedOffTheUiThread = false;
+            this.List.SelectedIndex = 1;
+            this.List.SelectedIndexChanged += (sender, e) => selectedOffTheUiThread |= Environment.CurrentManagedThreadId != uiThread;
             this.target.WriteMemo("kim/dev", "lee/sales", "choi/hr", this.kimSent, "주간 회의 안내");
             this.target.WriteMemo("new/dev", "kim/dev", string.Empty, DateTime.Now.AddMinutes(-1), "새 쪽지");
             string notMemo = Path.Combine(this.target.Path, "page.html");
@@ -122,6 +126,7 @@ namespace SolbeLio.Tests
             Assert.Equal(new[] { "new/dev", "park/dev", "kim/dev" }, this.Writers());
             Assert.Equal(0, this.List.SelectedIndex);
             Assert.True(File.Exists(notMemo));
+            Assert.False(selectedOffTheUiThread);
         }
 
         [Fact]

@@ -303,20 +303,6 @@ namespace DevExpress.XtraEditors
                 this.Refresh();
             }
         }
-        /// <summary>Selecting from another thread goes through the control's own thread.</summary>
-        public override int SelectedIndex
-        {
-            get { return base.SelectedIndex; }
-            set
-            {
-                if (this.InvokeRequired)
-                {
-                    this.Invoke(new Action(() => this.SelectedIndex = value));
-                    return;
-                }
-                base.SelectedIndex = value;
-            }
-        }
         public override void Refresh()
         {
             int index = this.SelectedIndex;
